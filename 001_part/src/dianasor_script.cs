@@ -164,7 +164,7 @@ public float adelay=0;
 	bool h = true;
 	if(!gui_script.stopescene)
 		{
-		if(main_menu.soundbool==h)
+		if(live_manue.IsSound==h)
 			{
 			if(adelay==0)
 				adelay=Time.time;

@@ -35,7 +35,7 @@ public class elephantscript : MonoBehaviour
 
 	public virtual void Start()
 	{
-		if (!(bool)pauseGame.p)
+		if (!(bool)gui_script.stopescene)
 		{
 			// devalue puts DistBull back to 100 every 0.02 s, so an old bullet distance cannot
 			// start the charge.
@@ -220,7 +220,7 @@ public class elephantscript : MonoBehaviour
 	public virtual void audioplay()
 	{
 		bool flag = true;
-		if (!(bool)gui_script.stopescene && main_menu.soundbool == flag)
+		if (!(bool)gui_script.stopescene && live_manue.IsSound == flag)
 		{
 			if (adelay == 0)
 			{

@@ -35,7 +35,7 @@ public class Loinscript : MonoBehaviour
 
 	public virtual void Start()
 	{
-		if (!(bool)pauseGame.p)
+		if (!(bool)gui_script.stopescene)
 		{
 			// Resets DistBull to 100 every 0.02 s, so only a bullet measured within range in a
 			// recent frame starts the charge.
@@ -219,7 +219,7 @@ public class Loinscript : MonoBehaviour
 	public virtual void audioplay()
 	{
 		bool flag = true;
-		if (!(bool)gui_script.stopescene && main_menu.soundbool == flag)
+		if (!(bool)gui_script.stopescene && live_manue.IsSound == flag)
 		{
 			if (adelay == 0)
 			{

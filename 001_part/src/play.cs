@@ -26,12 +26,12 @@ static public int add;
 	// add is static and starts at 0, so only the first visit in a run is below 10; each visit adds
 	// 20.
 	add+=20;
-	if(main_menu.soundbool==sd)
+	if(live_manue.IsSound==sd)
 	audio.Play();
 	}
 
   	public virtual void Update () {
-	if(!main_menu.soundbool)
+	if(!live_manue.IsSound)
 		audio.Stop();
 	}
 
@@ -39,7 +39,7 @@ static public int add;
 	bool sd = true;
 		if (GUI.Button(new Rect(Screen.width*0.2f,Screen.height*0.5f,Screen.width*0.3f,Screen.height*0.25f),playbutton,string.Empty))
 			{
-			if(main_menu.soundbool==sd)
+			if(live_manue.IsSound==sd)
 				{
 				audio.clip=otherclip;
 				audio.PlayOneShot(audio.clip);
