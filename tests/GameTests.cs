@@ -157,6 +157,7 @@ public class GameTests {
 		Assert.Equal(4, PlayerPrefs.GetInt("ElephantLockedLevel4"));
 		Tap(575, 270);
 		Assert.Equal(4, Application.loadedLevel);
+		Assert.Single(output.ToString().Split('\n'), l => l.StartsWith("Heyzap"));
 	}
 
 	[Fact]
@@ -208,15 +209,18 @@ public class GameTests {
 	}
 
 	[Fact]
-	public void DinosaurCountsOnlyOnTheFourthHit() {
+	public void DinosaurCountsOnlyOnTheFourthHitAndThenStopsWounding() {
 		dianasor_script dinosaur = null;
-		Open(3, () => { Level("elephant"); dinosaur = Animal<dianasor_script>("Untagged", 120); });
+		Open(3, () => { Level("elephant"); dinosaur = Animal<dianasor_script>("Untagged", 3); });
 		Hit(dinosaur);
 		Hit(dinosaur);
 		Hit(dinosaur);
 		Assert.Equal(0, gui_script.currentscore);
 		Hit(dinosaur);
 		Assert.Equal(1, gui_script.currentscore);
+		int health = gui_script.HEALTH;
+		Host.Step(1);
+		Assert.Equal(health, gui_script.HEALTH);
 	}
 
 	[Fact]

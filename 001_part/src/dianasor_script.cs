@@ -60,6 +60,7 @@ public float adelay=0;
 					CancelInvoke("Running");CancelInvoke("Walk_To_Player");
 					CancelInvoke("Walk_To_Player2");CancelInvoke("Running2");
 					animation.Play("die",PlayMode.StopAll);
+					Destroy(this);
 					Destroy(gameObject,4);
 					}
 					

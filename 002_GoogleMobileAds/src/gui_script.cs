@@ -532,6 +532,10 @@ public class gui_script : MonoBehaviour {
 		{
 			GUI.DrawTexture(new Rect(GetWidth(2),GetHeight(45),GetWidth(200),GetHeight(40)),h11);
 		}
+		else if(HEALTH>0)
+		{
+			GUI.DrawTexture(new Rect(GetWidth(2),GetHeight(45),GetWidth(200),GetHeight(40)),h12);
+		}
 		else if(HEALTH <= 0)
 		{
 			GUI.DrawTexture(new Rect(GetWidth(2),GetHeight(45),GetWidth(200),GetHeight(40)),h12);
@@ -553,7 +557,10 @@ public class gui_script : MonoBehaviour {
 
 		if (dialog == Dialogs.Success) {
 			GUI.BeginGroup(GroupRect);
-			AdsManager.ShowHeyzapInterstitial();
+			if (ishyzpAds) {
+				AdsManager.ShowHeyzapInterstitial();
+				ishyzpAds = false;
+			}
 			GUI.DrawTexture(new Rect(GetWidth(180), GetHeight(70), GetWidth(550), GetHeight(350)), TitleTexture);
 			
 			if (GUI.Button(new Rect(GetWidth(285), GetHeight(220), GetWidth(100), GetHeight(100)), string.Empty, LevelsButtonStyle)) {	
