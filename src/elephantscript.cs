@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Elephant enemy: a shot landing within 10 units starts its charge, the second bullet hit kills
@@ -157,7 +156,7 @@ public class elephantscript : MonoBehaviour
 		if (!(bool)gui_script.stopescene)
 		{
 			bullet = GameObject.FindGameObjectWithTag("Bullet");
-			print(RuntimeServices.op_Addition("Health ", Distanc));
+			print("Health " + Distanc);
 			if (Distanc < 30)
 			{
 				Invoke("animat", (float)0);

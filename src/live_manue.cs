@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using UnityEngine;
 using System.Collections.Generic;
-using UnityScript.Lang;
 
 /// <summary>
 /// Menu screen drawn with IMGUI. Every rect is laid out on an 800x480 reference canvas and scaled
@@ -135,10 +134,8 @@ public class live_manue : MonoBehaviour
     /// </summary>
     public virtual int GetHeight(float value)
     {
-        float f = (float) ((float) value * 100 / 480);
-        return
-            UnityBuiltins.parseInt(
-                (float) ((float) Screen.height * f / 100));
+        float f = value * 100 / 480;
+        return (int) (Screen.height * f / 100);
     }
 
     /// <summary>
@@ -147,10 +144,8 @@ public class live_manue : MonoBehaviour
     /// </summary>
     public virtual int GetWidth(float value)
     {
-        float f = (float) ((float) value * 100 / 800);
-        return
-            UnityBuiltins.parseInt(
-                (float) ((float) Screen.width * f / 100));
+        float f = value * 100 / 800;
+        return (int) (Screen.width * f / 100);
     }
 
     public virtual IEnumerator Load()

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Enemy that charges when a shot lands within 10 units, dies on the second bullet hit and claws
