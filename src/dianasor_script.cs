@@ -161,11 +161,9 @@ public float adelay=0;
 	}
 	public virtual void audioplay()
 	{
-		
-	bool h = true;
 	if(!gui_script.stopescene)
 		{
-		if(live_manue.IsSound==h)
+		if(live_manue.IsSound)
 			{
 			if(adelay==0)
 				adelay=Time.time;

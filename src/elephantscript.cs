@@ -34,11 +34,11 @@ public class elephantscript : MonoBehaviour
 
 	public virtual void Start()
 	{
-		if (!(bool)gui_script.stopescene)
+		if (!gui_script.stopescene)
 		{
 			// devalue puts DistBull back to 100 every 0.02 s, so an old bullet distance cannot
 			// start the charge.
-			InvokeRepeating("devalue", (float)0, 0.02f);
+			InvokeRepeating("devalue", 0, 0.02f);
 		}
 	}
 
@@ -51,11 +51,11 @@ public class elephantscript : MonoBehaviour
 			base.transform.LookAt(Target);
 			base.transform.position = Vector3.MoveTowards(base.transform.position, Target.position, Time.deltaTime * 5);
 		}
-		if (!(bool)gui_script.stopescene)
+		if (!gui_script.stopescene)
 		{
 			Distanc = (int)Vector3.Distance(Target.position, base.transform.position);
 			Attack();
-			if ((bool)bullet)
+			if (bullet)
 			{
 				DistBull = (int)Vector3.Distance(bullet.transform.position, base.transform.position);
 			}
@@ -66,7 +66,7 @@ public class elephantscript : MonoBehaviour
 				Active = true;
 				CancelInvoke("Running");
 				CancelInvoke("Walk_To_Player");
-				Invoke("Walk_To_Player2", (float)2);
+				Invoke("Walk_To_Player2", 2);
 				dead = true;
 			}
 		}
@@ -74,7 +74,7 @@ public class elephantscript : MonoBehaviour
 
 	public virtual void OnCollisionEnter(Collision collision)
 	{
-		if (!(bool)gui_script.stopescene && collision.other.tag == "Bullet")
+		if (!gui_script.stopescene && collision.other.tag == "Bullet")
 		{
 			print("bullet");
 			count++;
@@ -83,7 +83,7 @@ public class elephantscript : MonoBehaviour
 				CancelInvoke("Walk_To_Player2");
 				CancelInvoke("Running2");
 				gameObject.animation.Play("getHit", PlayMode.StopAll);
-				Invoke("Walk_To_Player", (float)1);
+				Invoke("Walk_To_Player", 1);
 			}
 			else if (count == 2)
 			{
@@ -97,47 +97,45 @@ public class elephantscript : MonoBehaviour
 				gameObject.animation.Play("death", PlayMode.StopAll);
 				// The component is removed at once, so no more Update or hits count. The object is
 				// destroyed 2 s later, giving the death clip time to play.
-				Destroy((elephantscript)gameObject.GetComponent(typeof(elephantscript)));
-				Destroy(gameObject, (float)2);
+				Destroy(gameObject.GetComponent(typeof(elephantscript)));
+				Destroy(gameObject, 2);
 			}
 		}
 	}
 
 	public virtual void Walk_To_Player()
 	{
-		if (!(bool)gui_script.stopescene)
+		if (!gui_script.stopescene)
 		{
 			base.transform.LookAt(Target);
 			// Float Range includes both ends and the cast truncates toward zero, so the jump is
 			// -10 to 10 whole units.
 			i = (int)UnityEngine.Random.Range(-10f, 10f);
-			float newX = base.transform.position.x + i;
 			Vector3 position = base.transform.position;
-			position.x = newX;
+			position.x = base.transform.position.x + i;
 			base.transform.position = position;
 			gameObject.animation.Play("amble", PlayMode.StopAll);
-			InvokeRepeating("Running", (float)0, 0.03f);
+			InvokeRepeating("Running", 0, 0.03f);
 		}
 	}
 
 	public virtual void Walk_To_Player2()
 	{
-		if (!(bool)gui_script.stopescene)
+		if (!gui_script.stopescene)
 		{
 			base.transform.LookAt(Target);
 			i = (int)UnityEngine.Random.Range(-10f, 10f);
-			float newX = base.transform.position.x + i;
 			Vector3 position = base.transform.position;
-			position.x = newX;
+			position.x = base.transform.position.x + i;
 			base.transform.position = position;
 			gameObject.animation.Play("amble", PlayMode.StopAll);
-			InvokeRepeating("Running2", (float)0, 0.03f);
+			InvokeRepeating("Running2", 0, 0.03f);
 		}
 	}
 
 	public virtual void Running()
 	{
-		if (!(bool)gui_script.stopescene)
+		if (!gui_script.stopescene)
 		{
 			base.transform.Translate(Vector3.forward * Time.deltaTime * 5, Space.Self);
 		}
@@ -145,7 +143,7 @@ public class elephantscript : MonoBehaviour
 
 	public virtual void Running2()
 	{
-		if (!(bool)gui_script.stopescene)
+		if (!gui_script.stopescene)
 		{
 			base.transform.Translate(Vector3.forward * Time.deltaTime * 5, Space.Self);
 		}
@@ -153,13 +151,13 @@ public class elephantscript : MonoBehaviour
 
 	public virtual void Attack()
 	{
-		if (!(bool)gui_script.stopescene)
+		if (!gui_script.stopescene)
 		{
 			bullet = GameObject.FindGameObjectWithTag("Bullet");
 			print("Health " + Distanc);
 			if (Distanc < 30)
 			{
-				Invoke("animat", (float)0);
+				Invoke("animat", 0);
 				if (Distanc < 6)
 				{
 					gameObject.animation.Play("TuskComboAttack", PlayMode.StopAll);
@@ -176,7 +174,7 @@ public class elephantscript : MonoBehaviour
 
 	public virtual void animat()
 	{
-		if (!(bool)gui_script.stopescene)
+		if (!gui_script.stopescene)
 		{
 			gameObject.animation.Play("TuskComboAttack", PlayMode.StopAll);
 		}
@@ -184,7 +182,7 @@ public class elephantscript : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		if (!(bool)gui_script.stopescene && kill1)
+		if (!gui_script.stopescene && kill1)
 		{
 			GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), tex);
 		}
@@ -192,7 +190,7 @@ public class elephantscript : MonoBehaviour
 
 	public virtual void devalue()
 	{
-		if (!(bool)gui_script.stopescene)
+		if (!gui_script.stopescene)
 		{
 			DistBull = 100;
 		}
@@ -200,7 +198,7 @@ public class elephantscript : MonoBehaviour
 
 	public virtual void Dam()
 	{
-		if (!(bool)gui_script.stopescene)
+		if (!gui_script.stopescene)
 		{
 			// The first call just arms the timer. Then it takes 5 HEALTH every 0.2 s, which is 25
 			// per second while within 6 units.
@@ -218,8 +216,7 @@ public class elephantscript : MonoBehaviour
 
 	public virtual void audioplay()
 	{
-		bool flag = true;
-		if (!(bool)gui_script.stopescene && live_manue.IsSound == flag)
+		if (!gui_script.stopescene && live_manue.IsSound)
 		{
 			if (adelay == 0)
 			{
@@ -230,7 +227,7 @@ public class elephantscript : MonoBehaviour
 				Target.audio.Play();
 				print("nva");
 				adelay = Time.time;
-				if ((bool)gui_script.kill)
+				if (gui_script.kill)
 				{
 					Target.audio.Stop();
 				}

@@ -34,11 +34,11 @@ public class Loinscript : MonoBehaviour
 
 	public virtual void Start()
 	{
-		if (!(bool)gui_script.stopescene)
+		if (!gui_script.stopescene)
 		{
 			// Resets DistBull to 100 every 0.02 s, so only a bullet measured within range in a
 			// recent frame starts the charge.
-			InvokeRepeating("devalue", (float)0, 0.02f);
+			InvokeRepeating("devalue", 0, 0.02f);
 		}
 	}
 
@@ -50,11 +50,11 @@ public class Loinscript : MonoBehaviour
 			base.transform.LookAt(Target);
 			base.transform.position = Vector3.MoveTowards(base.transform.position, Target.position, Time.deltaTime * 5);
 		}
-		if (!(bool)gui_script.stopescene)
+		if (!gui_script.stopescene)
 		{
 			Distanc = (int)Vector3.Distance(Target.position, base.transform.position);
 			Attack();
-			if ((bool)bullet)
+			if (bullet)
 			{
 				DistBull = (int)Vector3.Distance(bullet.transform.position, base.transform.position);
 			}
@@ -65,7 +65,7 @@ public class Loinscript : MonoBehaviour
 				Active = true;
 				CancelInvoke("Running");
 				CancelInvoke("Walk_To_Player");
-				Invoke("Walk_To_Player2", (float)2);
+				Invoke("Walk_To_Player2", 2);
 				dead = true;
 			}
 		}
@@ -73,7 +73,7 @@ public class Loinscript : MonoBehaviour
 
 	public virtual void OnCollisionEnter(Collision collision)
 	{
-		if (!(bool)gui_script.stopescene && collision.other.tag == "Bullet")
+		if (!gui_script.stopescene && collision.other.tag == "Bullet")
 		{
 			print("bullet");
 			count++;
@@ -82,7 +82,7 @@ public class Loinscript : MonoBehaviour
 				CancelInvoke("Walk_To_Player2");
 				CancelInvoke("Running2");
 				gameObject.animation.Play("getHit", PlayMode.StopAll);
-				Invoke("Walk_To_Player", (float)1);
+				Invoke("Walk_To_Player", 1);
 			}
 			else if (count == 2)
 			{
@@ -96,47 +96,45 @@ public class Loinscript : MonoBehaviour
 				gameObject.animation.Play("death", PlayMode.StopAll);
 				// Removing this component stops further Update and collision handling. The object
 				// goes 2 s later, after the death clip.
-				Destroy((Loinscript)gameObject.GetComponent(typeof(Loinscript)));
-				Destroy(gameObject, (float)2);
+				Destroy(gameObject.GetComponent(typeof(Loinscript)));
+				Destroy(gameObject, 2);
 			}
 		}
 	}
 
 	public virtual void Walk_To_Player()
 	{
-		if (!(bool)gui_script.stopescene)
+		if (!gui_script.stopescene)
 		{
 			base.transform.LookAt(Target);
 			// The float range includes both ends and the cast truncates toward zero, so the
 			// sideways jump is -10 to 10 whole units.
 			i = (int)UnityEngine.Random.Range(-10f, 10f);
-			float newX = base.transform.position.x + i;
 			Vector3 position = base.transform.position;
-			position.x = newX;
+			position.x = base.transform.position.x + i;
 			base.transform.position = position;
 			gameObject.animation.Play("run", PlayMode.StopAll);
-			InvokeRepeating("Running", (float)0, 0.03f);
+			InvokeRepeating("Running", 0, 0.03f);
 		}
 	}
 
 	public virtual void Walk_To_Player2()
 	{
-		if (!(bool)gui_script.stopescene)
+		if (!gui_script.stopescene)
 		{
 			base.transform.LookAt(Target);
 			i = (int)UnityEngine.Random.Range(-10f, 10f);
-			float newX = base.transform.position.x + i;
 			Vector3 position = base.transform.position;
-			position.x = newX;
+			position.x = base.transform.position.x + i;
 			base.transform.position = position;
 			gameObject.animation.Play("run", PlayMode.StopAll);
-			InvokeRepeating("Running2", (float)0, 0.03f);
+			InvokeRepeating("Running2", 0, 0.03f);
 		}
 	}
 
 	public virtual void Running()
 	{
-		if (!(bool)gui_script.stopescene)
+		if (!gui_script.stopescene)
 		{
 			base.transform.Translate(Vector3.forward * Time.deltaTime * 5, Space.Self);
 		}
@@ -144,7 +142,7 @@ public class Loinscript : MonoBehaviour
 
 	public virtual void Running2()
 	{
-		if (!(bool)gui_script.stopescene)
+		if (!gui_script.stopescene)
 		{
 			base.transform.Translate(Vector3.forward * Time.deltaTime * 5, Space.Self);
 		}
@@ -152,12 +150,12 @@ public class Loinscript : MonoBehaviour
 
 	public virtual void Attack()
 	{
-		if (!(bool)gui_script.stopescene)
+		if (!gui_script.stopescene)
 		{
 			bullet = GameObject.FindGameObjectWithTag("Bullet");
 			if (Distanc < 30)
 			{
-				Invoke("animat", (float)0);
+				Invoke("animat", 0);
 				// Nothing in this class clears kill1, so the overlay stays once shown.
 				if (Distanc < 6)
 				{
@@ -175,7 +173,7 @@ public class Loinscript : MonoBehaviour
 
 	public virtual void animat()
 	{
-		if (!(bool)gui_script.stopescene)
+		if (!gui_script.stopescene)
 		{
 			gameObject.animation.Play("clawsAttackCombo", PlayMode.StopAll);
 		}
@@ -183,7 +181,7 @@ public class Loinscript : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		if (!(bool)gui_script.stopescene && kill1)
+		if (!gui_script.stopescene && kill1)
 		{
 			GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), tex);
 		}
@@ -191,7 +189,7 @@ public class Loinscript : MonoBehaviour
 
 	public virtual void devalue()
 	{
-		if (!(bool)gui_script.stopescene)
+		if (!gui_script.stopescene)
 		{
 			DistBull = 100;
 		}
@@ -199,7 +197,7 @@ public class Loinscript : MonoBehaviour
 
 	public virtual void Dam()
 	{
-		if (!(bool)gui_script.stopescene)
+		if (!gui_script.stopescene)
 		{
 			// The first call only starts the timer. After that it takes 5 HEALTH per 0.2 s, which
 			// is 25 per second.
@@ -217,8 +215,7 @@ public class Loinscript : MonoBehaviour
 
 	public virtual void audioplay()
 	{
-		bool flag = true;
-		if (!(bool)gui_script.stopescene && live_manue.IsSound == flag)
+		if (!gui_script.stopescene && live_manue.IsSound)
 		{
 			if (adelay == 0)
 			{
@@ -229,7 +226,7 @@ public class Loinscript : MonoBehaviour
 				Target.audio.Play();
 				print("nva");
 				adelay = Time.time;
-				if ((bool)gui_script.kill)
+				if (gui_script.kill)
 				{
 					Target.audio.Stop();
 				}

@@ -11,7 +11,6 @@ public AudioClip otherclip;
 static public int add;
 
  	public virtual void Start() {
-	bool sd = true;
 	playbutton=playbuttonO;
 	if(add<10)
 	{
@@ -26,7 +25,7 @@ static public int add;
 	// add is static and starts at 0, so only the first visit in a run is below 10; each visit adds
 	// 20.
 	add+=20;
-	if(live_manue.IsSound==sd)
+	if(live_manue.IsSound)
 	audio.Play();
 	}
 
@@ -36,10 +35,9 @@ static public int add;
 	}
 
   	public virtual void OnGUI() {
-	bool sd = true;
 		if (GUI.Button(new Rect(Screen.width*0.2f,Screen.height*0.5f,Screen.width*0.3f,Screen.height*0.25f),playbutton,string.Empty))
 			{
-			if(live_manue.IsSound==sd)
+			if(live_manue.IsSound)
 				{
 				audio.clip=otherclip;
 				audio.PlayOneShot(audio.clip);
