@@ -18,8 +18,8 @@ public class TimerFormat {
 	/// </summary>
 	public static int getFontSize(int size)
 	{
-		float value1 = (size*100)/800f;
+		float percent = (size*100)/800f;
 
-		return (int)((Screen.width*value1)/100);
+		return (int)((Screen.width*percent)/100);
 	}
 }

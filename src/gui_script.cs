@@ -8,7 +8,7 @@ public class gui_script : MonoBehaviour {
 		
 	public  GUIStyle labels;
 	double startTime;
-	int Etimer;
+	int remainingTime;
 	double timer ;
 	int w;
 	int h;
@@ -19,7 +19,7 @@ public class gui_script : MonoBehaviour {
 	public Texture2D h01,h02,h03,h04,h05,h06,h07,h08,h09,h10,h11,h12;			
 	public Texture2D fir;
 	public Texture2D zoom;
-	Texture2D levelfailedtxture,TitleTexture,LevelPausedTexture;
+	Texture2D LevelFailedTexture,LevelCompleteTexture,LevelPausedTexture;
 
 	public GUIStyle RestartButtonStyle;
 	public GUIStyle LevelsButtonStyle;
@@ -44,9 +44,9 @@ public class gui_script : MonoBehaviour {
 
 	GameObject[] elephant;
 	GameObject[] sniper;
-	GameObject[] joystack;
+	GameObject[] joysticks;
 	GameObject[] Stags;
-	GameObject[] loins;
+	GameObject[] lions;
 	GameObject[] wolf;
 	
 		
@@ -88,8 +88,8 @@ public class gui_script : MonoBehaviour {
 			{
 				ste.SetActive(false);
 			}
-			loins=GameObject.FindGameObjectsWithTag("lion");
-			foreach(GameObject lio in loins)
+			lions=GameObject.FindGameObjectsWithTag("lion");
+			foreach(GameObject lio in lions)
 			{
 				lio.SetActive(false);
 			}
@@ -111,8 +111,8 @@ public class gui_script : MonoBehaviour {
 			{
 				ste.SetActive(true);
 			}
-			loins=GameObject.FindGameObjectsWithTag("lion");
-			foreach(GameObject lio in loins)
+			lions=GameObject.FindGameObjectsWithTag("lion");
+			foreach(GameObject lio in lions)
 			{
 				lio.SetActive(false);
 			}
@@ -134,8 +134,8 @@ public class gui_script : MonoBehaviour {
 			{
 				ste.SetActive(false);
 			}
-			loins=GameObject.FindGameObjectsWithTag("lion");
-			foreach(GameObject lio in loins)
+			lions=GameObject.FindGameObjectsWithTag("lion");
+			foreach(GameObject lio in lions)
 			{
 				lio.SetActive(true);
 			}
@@ -157,8 +157,8 @@ public class gui_script : MonoBehaviour {
 			{
 				ste.SetActive(false);
 			}
-			loins=GameObject.FindGameObjectsWithTag("lion");
-			foreach(GameObject lio in loins)
+			lions=GameObject.FindGameObjectsWithTag("lion");
+			foreach(GameObject lio in lions)
 			{
 				lio.SetActive(false);
 			}
@@ -187,8 +187,8 @@ public class gui_script : MonoBehaviour {
 		GroupRect = new Rect(0,0, GetWidth(800),GetHeight(480));
 		pauseRect = new Rect(GetWidth(730), GetHeight(45), GetWidth(60), GetHeight(59));
 
-		levelfailedtxture = Resources.Load("failed-frame")as Texture2D;
-		TitleTexture = Resources.Load("level-cmplted-frame")as Texture2D;
+		LevelFailedTexture = Resources.Load("failed-frame")as Texture2D;
+		LevelCompleteTexture = Resources.Load("level-cmplted-frame")as Texture2D;
 		LevelPausedTexture = Resources.Load("pause-menu-frame")as Texture2D;
 
 
@@ -237,7 +237,7 @@ public class gui_script : MonoBehaviour {
 		showgui();
 		// startTime holds elapsed seconds plus one, so this is the remaining time. With 160 s and
 		// 30 s elapsed, it is 160 - 31 = 129.
-		Etimer = (int)(timeDuration - startTime);
+		remainingTime = (int)(timeDuration - startTime);
 		// show the hud
 		if (show )
 			showhud();
@@ -272,7 +272,7 @@ public class gui_script : MonoBehaviour {
 		{
 			labels.fontSize = TimerFormat.getFontSize (22);
 			// This box is 200x40 pixels and is not scaled with the screen.
-			GUI.Box(new Rect(0.73f*w,0.1f*h, 200,40 ), ("Time : " + TimerFormat.FormatTime(Etimer)), labels);
+			GUI.Box(new Rect(0.73f*w,0.1f*h, 200,40 ), ("Time : " + TimerFormat.FormatTime(remainingTime)), labels);
 		}
 		else
 		{
@@ -320,8 +320,8 @@ public class gui_script : MonoBehaviour {
 			}
 			else if(PlayerPrefs.GetString("animaltyoe")=="loin")
 			{
-				loins=GameObject.FindGameObjectsWithTag("lion");
-				foreach(GameObject lio in loins)
+				lions=GameObject.FindGameObjectsWithTag("lion");
+				foreach(GameObject lio in lions)
 				{
 					lio.SetActive(false);
 				}
@@ -335,8 +335,8 @@ public class gui_script : MonoBehaviour {
 				}
 			}
 			// The joystick and gun are hidden while the end dialog is shown.
-			joystack=GameObject.FindGameObjectsWithTag("joyestack");
-			foreach(GameObject ro in joystack)
+			joysticks=GameObject.FindGameObjectsWithTag("joyestack");
+			foreach(GameObject ro in joysticks)
 			{
 				ro.SetActive(false);
 			}
@@ -388,8 +388,8 @@ public class gui_script : MonoBehaviour {
 			}	
 
 			
-			joystack=GameObject.FindGameObjectsWithTag("joyestack");
-			foreach(GameObject ro in joystack)
+			joysticks=GameObject.FindGameObjectsWithTag("joyestack");
+			foreach(GameObject ro in joysticks)
 			{
 				ro.SetActive(false);
 			}
@@ -429,8 +429,8 @@ public class gui_script : MonoBehaviour {
 			}
 			else if(PlayerPrefs.GetString("animaltyoe")=="loin")
 			{
-				loins=GameObject.FindGameObjectsWithTag("lion");
-				foreach(GameObject lio in loins)
+				lions=GameObject.FindGameObjectsWithTag("lion");
+				foreach(GameObject lio in lions)
 				{
 					lio.SetActive(false);
 				}
@@ -448,8 +448,8 @@ public class gui_script : MonoBehaviour {
 			{
 				gu.SetActive(false);
 			}
-			joystack=GameObject.FindGameObjectsWithTag("joyestack");
-			foreach(GameObject ro in joystack)
+			joysticks=GameObject.FindGameObjectsWithTag("joyestack");
+			foreach(GameObject ro in joysticks)
 			{
 				ro.SetActive(false);
 			}
@@ -561,7 +561,7 @@ public class gui_script : MonoBehaviour {
 				AdsManager.ShowHeyzapInterstitial();
 				ishyzpAds = false;
 			}
-			GUI.DrawTexture(new Rect(GetWidth(180), GetHeight(70), GetWidth(550), GetHeight(350)), TitleTexture);
+			GUI.DrawTexture(new Rect(GetWidth(180), GetHeight(70), GetWidth(550), GetHeight(350)), LevelCompleteTexture);
 			
 			if (GUI.Button(new Rect(GetWidth(285), GetHeight(220), GetWidth(100), GetHeight(100)), string.Empty, LevelsButtonStyle)) {	
 				// Build index 0 is the first scene in the build list.
@@ -587,7 +587,7 @@ public class gui_script : MonoBehaviour {
 		{			
 			GUI.BeginGroup(GroupRect);				
 			
-			GUI.DrawTexture(new Rect(GetWidth(170), GetHeight(70), GetWidth(500), GetHeight(300)), levelfailedtxture);
+			GUI.DrawTexture(new Rect(GetWidth(170), GetHeight(70), GetWidth(500), GetHeight(300)), LevelFailedTexture);
 			
 			if (GUI.Button(new Rect(GetWidth(450), GetHeight(190), GetWidth(100), GetHeight(100)), string.Empty, RestartButtonStyle)) {							
 				show = true;
@@ -606,7 +606,7 @@ public class gui_script : MonoBehaviour {
 		{			
 			GUI.BeginGroup(GroupRect);				
 			
-			GUI.DrawTexture(new Rect(GetWidth(170), GetHeight(70), GetWidth(500), GetHeight(300)), levelfailedtxture);
+			GUI.DrawTexture(new Rect(GetWidth(170), GetHeight(70), GetWidth(500), GetHeight(300)), LevelFailedTexture);
 			
 			if (GUI.Button(new Rect(GetWidth(450), GetHeight(190), GetWidth(100), GetHeight(100)), string.Empty, RestartButtonStyle)) {							
 				show = true;
@@ -655,9 +655,9 @@ public class gui_script : MonoBehaviour {
 	/// </summary>
 	int GetHeight(float value)
 	{ 
-		float value1=  (value*100)/480;
+		float percent=  (value*100)/480;
 		
-		return (int)((Screen.height*value1)/100);
+		return (int)((Screen.height*percent)/100);
 	}
 	
 	/// <summary>
@@ -665,9 +665,9 @@ public class gui_script : MonoBehaviour {
 	/// </summary>
 	int GetWidth(float value)
 	{
-		float value1=  (value*100)/800;
+		float percent=  (value*100)/800;
 		
-		return (int)((Screen.width*value1)/100);	
+		return (int)((Screen.width*percent)/100);	
 	
 	}
 }

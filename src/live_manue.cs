@@ -134,8 +134,8 @@ public class live_manue : MonoBehaviour
     /// </summary>
     public virtual int GetHeight(float value)
     {
-        float f = value * 100 / 480;
-        return (int) (Screen.height * f / 100);
+        float percent = value * 100 / 480;
+        return (int) (Screen.height * percent / 100);
     }
 
     /// <summary>
@@ -144,8 +144,8 @@ public class live_manue : MonoBehaviour
     /// </summary>
     public virtual int GetWidth(float value)
     {
-        float f = value * 100 / 800;
-        return (int) (Screen.width * f / 100);
+        float percent = value * 100 / 800;
+        return (int) (Screen.width * percent / 100);
     }
 
     public virtual IEnumerator Load()
